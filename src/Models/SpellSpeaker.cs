@@ -119,6 +119,7 @@ namespace SpellSpeak.Models
 			_commandSet = new Dictionary<string, CommandItem>();
 
 			_timer = new Timer();
+			_timer.AutoReset = false;
 			_timer.Elapsed += HandleTimerElapsed;
 
 			_sim = new InputSimulator();
@@ -585,8 +586,9 @@ namespace SpellSpeak.Models
 			if(phrase == "Cancel")
 			{
 				// In GetSpell the previous change was already queued, so Cancel drops the last
-				// pending change; in any other state only the half-entered change is discarded.
-				if (_setSpell.CurrentState == SetSpellState.SetState.GetSpell)
+				// pending change, if any; in any other state only the half-entered change is
+				// discarded.
+				if (_setSpell.CurrentState == SetSpellState.SetState.GetSpell && _pendingChanges.Count > 0)
 				{
 					_pendingChanges.RemoveAt(_pendingChanges.Count - 1);
 				}

@@ -145,6 +145,7 @@ namespace SpellSpeak.ViewModels
             _engine.Shutdown();
             // Settings are saved after the engine shuts down, so the window position and last file
             // persist.
+            Settings.Instance.Location = _view.Location;
             Settings.Instance.SaveSettings(false);
             WireEvents(false);
         }

@@ -176,13 +176,11 @@ namespace SpellSpeak.Views
             // 
             // chkListen
             // 
-            this.chkListen.Appearance = System.Windows.Forms.Appearance.Button;
-            this.chkListen.Location = new System.Drawing.Point(255, 32);
+            this.chkListen.Location = new System.Drawing.Point(260, 35);
             this.chkListen.Name = "chkListen";
             this.chkListen.Size = new System.Drawing.Size(75, 23);
             this.chkListen.TabIndex = 4;
             this.chkListen.Text = "Listen";
-            this.chkListen.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             this.chkListen.UseVisualStyleBackColor = true;
             this.chkListen.CheckedChanged += new System.EventHandler(this.HandleListenChanged);
             // 
