@@ -14,7 +14,6 @@ namespace System.Speech.Recognition
 {
     public enum RecognizeMode
     {
-        Single,
         Multiple
     }
 
@@ -142,7 +141,7 @@ namespace System.Speech.Recognition
             _context = SynchronizationContext.Current;
             _cancel = new CancellationTokenSource();
             var token = _cancel.Token;
-            Task.Run(() => Recognize(mode, token));
+            Task.Run(() => Recognize(token));
         }
 
         public void RecognizeAsyncCancel()
@@ -177,7 +176,7 @@ namespace System.Speech.Recognition
             }
         }
 
-        private void Recognize(RecognizeMode mode, CancellationToken token)
+        private void Recognize(CancellationToken token)
         {
             try
             {
@@ -195,11 +194,6 @@ namespace System.Speech.Recognition
                         Raise(() => SpeechDetected?.Invoke(this, new SpeechDetectedEventArgs()));
                         Raise(() => SpeechRecognized?.Invoke(this,
                             new SpeechRecognizedEventArgs(new RecognitionResult(phrase))));
-                        if (mode == RecognizeMode.Single)
-                        {
-                            Interlocked.Exchange(ref _cancel, null);
-                            break;
-                        }
                     }
                 }
             }

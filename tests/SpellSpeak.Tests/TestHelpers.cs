@@ -184,9 +184,11 @@ namespace SpellSpeak.Tests
         public event EventHandler SaveFile;
         public event EventHandler<BoolEventArgs> ListenChanged;
         public event EventHandler<GridEventArgs> FocusChanged;
+#pragma warning disable CS0067 // the tests that show the dialogs use the real window
         public event EventHandler ShowSpells;
         public event EventHandler ShowKeybinds;
         public event EventHandler ShowSettings;
+#pragma warning restore CS0067
 
         public readonly Dictionary<int, string> Cells = new Dictionary<int, string>();
         public readonly List<string> Notes = new List<string>();
