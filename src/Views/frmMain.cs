@@ -249,10 +249,12 @@ namespace SpellSpeak.Views
         }
 
         /// <summary>
-        /// A map that has no file yet is saved as a new file.
+        /// A map that has no file yet is saved as a new file. The menu takes no focus, so the
+        /// focused cell's edit is sent first, as leaving the cell would.
         /// </summary>
         protected void HandleSaveClick(object sender, EventArgs e)
         {
+            HandleCellLeave(_cells[_currentSet, _currentSlot], e);
             if (string.IsNullOrEmpty(_title))
             {
                 HandleSaveAsClick(sender, e);
@@ -265,6 +267,7 @@ namespace SpellSpeak.Views
 
         protected void HandleSaveAsClick(object sender, EventArgs e)
         {
+            HandleCellLeave(_cells[_currentSet, _currentSlot], e);
             if (dlgSave.ShowDialog(this) == DialogResult.OK)
             {
                 SaveAs?.Invoke(this, new StringEventArgs(dlgSave.FileName));

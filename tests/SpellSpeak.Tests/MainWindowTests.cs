@@ -39,7 +39,7 @@ namespace SpellSpeak.Tests
             }
         }
 
-        static ToolStripItem FileMenu(frmMain view, string name)
+        public static ToolStripItem FileMenu(frmMain view, string name)
         {
             return ((ToolStripMenuItem)view.MainMenuStrip.Items["mnuFile"]).DropDownItems[name];
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Windows.Forms;
 using SpellSpeak.Models;
 using SpellSpeak.ViewModels;
 using Xunit;
@@ -54,6 +55,18 @@ namespace SpellSpeak.Tests
             view.Save();
             Assert.False(view.Dirty);
             Assert.Contains("Bombarda=44\n", File.ReadAllText(file));
+
+            Env.Ui(() =>
+            {
+                var viewModel = MainWindowTests.Open(out var window);
+                Env.Call(viewModel, "HandleOpenFile", window, new StringEventArgs(file));
+                var cell = Env.Find<TextBox>(window, "txtSpell33");
+                window.ActiveControl = cell;
+                cell.Text = "Glacius";
+                cell.Modified = true;
+                MainWindowTests.FileMenu(window, "mnuSave").PerformClick();
+                Assert.Contains("Glacius=33\n", File.ReadAllText(file));
+            });
         }
 
         [Fact]
