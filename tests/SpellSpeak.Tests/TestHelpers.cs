@@ -54,12 +54,15 @@ namespace SpellSpeak.Tests
             Settings.Instance.AutoAHK = false;
             Settings.Instance.AutoListen = false;
             Settings.Instance.LastLoaded = string.Empty;
-            lock (_output) _output.GetStringBuilder().Clear();
+            lock (Console.Out) _output.GetStringBuilder().Clear();
         }
 
+        /// <summary>
+        /// Console.Out wraps the writer and locks itself on each write, so readers take that lock.
+        /// </summary>
         public static string Output
         {
-            get { lock (_output) return _output.ToString(); }
+            get { lock (Console.Out) return _output.ToString(); }
         }
 
         public static void Say(params string[] lines)

@@ -53,7 +53,7 @@ namespace SpellSpeak.Tests
         public void KeybindPressesItsKeyAndShieldIsHeldForItsDuration()
         {
             var monitor = new Monitor();
-            var engine = Engine(monitor, "[Keybinds]\nRevelio=82\n[Shield]\nProtego=81,0.3\n");
+            var engine = Engine(monitor, "[Keybinds]\nRevelio=82\n[Shield]\nProtego=81,1\n");
             engine.Run();
             try
             {
@@ -61,7 +61,7 @@ namespace SpellSpeak.Tests
                 Assert.True(monitor.Saw("Revelio|r|"));
                 Assert.True(monitor.Saw("Protego|q|"));
                 Assert.Equal("key down VK_R\nkey up VK_R\nkey down VK_Q\n", Env.Output);
-                System.Threading.Thread.Sleep(1000);
+                System.Threading.Thread.Sleep(2500);
                 Assert.Equal("key down VK_R\nkey up VK_R\nkey down VK_Q\nkey up VK_Q\n", Env.Output);
             }
             finally
