@@ -254,13 +254,13 @@ namespace SpellSpeak.Views
         /// </summary>
         protected void HandleSaveClick(object sender, EventArgs e)
         {
-            HandleCellLeave(_cells[_currentSet, _currentSlot], e);
             if (string.IsNullOrEmpty(_title))
             {
                 HandleSaveAsClick(sender, e);
             }
             else
             {
+                HandleCellLeave(_cells[_currentSet, _currentSlot], e);
                 SaveFile?.Invoke(this, EventArgs.Empty);
             }
         }
