@@ -66,6 +66,14 @@ namespace SpellSpeak.Tests
                 cell.Modified = true;
                 MainWindowTests.FileMenu(window, "mnuSave").PerformClick();
                 Assert.Contains("Glacius=33\n", File.ReadAllText(file));
+
+                string other = Env.TempFile();
+                Env.Field<SaveFileDialog>(window, "dlgSave").FileName = other;
+                cell.Text = "Reducto";
+                cell.Modified = true;
+                Env.OnShown<Form>(d => d.AcceptButton.PerformClick());
+                MainWindowTests.FileMenu(window, "mnuSaveAs").PerformClick();
+                Assert.Contains("Reducto=33\n", File.ReadAllText(other));
             });
         }
 

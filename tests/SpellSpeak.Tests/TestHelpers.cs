@@ -123,7 +123,7 @@ namespace SpellSpeak.Tests
             var timer = new System.Windows.Forms.Timer { Interval = 50 };
             timer.Tick += (s, e) =>
             {
-                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                var form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && f.Modal);
                 if (form != null)
                 {
                     timer.Stop();
