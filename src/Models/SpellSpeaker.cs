@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Speech.Recognition;
@@ -233,14 +234,14 @@ namespace SpellSpeak.Models
 						_err = $"Invalid spell set number at line {line}";
 						return false;
 					}
-					else if (slot < 1 || slot > 5)
+					else if (slot < 1 || slot > 4)
 					{
 						_err = $"Invalid spell slot number at line {line}";
 						return false;
 					}
 
 					// Spell map keys pack set and slot as set*10+slot, e.g. set 2 slot 3 gives 23;
-					// both are single digits, so keys run 11..45.
+					// both run 1..4, so keys run 11..44.
 					int key = set * 10 + slot;
 					// A duplicate set and slot throws from Dictionary.Add rather than returning
 					// false.
@@ -250,7 +251,7 @@ namespace SpellSpeak.Models
 				{
 					Match k = _rxShield.Match(txt);
 					_shield = new Keybind(k.Groups[1].Value, Convert.ToInt16(k.Groups[2].Value),
-						Convert.ToDouble(k.Groups[3].Value));
+						Convert.ToDouble(k.Groups[3].Value, CultureInfo.InvariantCulture));
 				}
 				else if (_rxKeybind.IsMatch(txt))
 				{
@@ -289,7 +290,7 @@ namespace SpellSpeak.Models
 			}
 
 			wrt.WriteLine("[Shield]");
-			string shield = $"{_shield.Phrase}={_shield.KeyVal},{_shield.Duration}";
+			string shield = $"{_shield.Phrase}={_shield.KeyVal},{_shield.Duration.ToString(CultureInfo.InvariantCulture)}";
 			wrt.WriteLine(shield);
 
 			Dirty = false;
@@ -428,8 +429,7 @@ namespace SpellSpeak.Models
 
 		public void SetSpell(int set, int slot, string phrase, bool replace = false, string oldSpell = null)
 		{
-			// Only slots 1..4 are written, because _numKeys has four entries; loading allows slot
-			// 5, which would index past the arrays when cast.
+			// Only slots 1..4 are written, because _numKeys has four entries.
 			if(set > 0 && set < 5 && slot > 0 && slot < 5)
 			{
 				int key = set * 10 + slot;
@@ -448,7 +448,8 @@ namespace SpellSpeak.Models
                 }
 			}
             // Replacing updates the live command set so the change works without rebuilding the
-            // grammar; the old spell becomes unassigned (-1).
+            // grammar; the old spell becomes unassigned (-1). Set and slot count from 1 here and
+            // from 0 in the command set.
             if(replace)
             {
                 if(!string.IsNullOrEmpty(oldSpell))
@@ -461,8 +462,8 @@ namespace SpellSpeak.Models
                 }
                 if(_commandSet.ContainsKey(phrase))
                 {
-                    _commandSet[phrase].Set = set;
-                    _commandSet[phrase].Slot = slot;
+                    _commandSet[phrase].Set = set - 1;
+                    _commandSet[phrase].Slot = slot - 1;
                 }
             }
 		}
@@ -771,7 +772,7 @@ namespace SpellSpeak.Models
 					iSet *= 10;
 					int iMax = iSet + 9;
 					// Selects keys strictly between set*10 and set*10+9, e.g. set 2 gives keys
-					// 21..28, which covers slots 1..5.
+					// 21..28, which covers slots 1..4.
 					string[] spells = (from s in _spellMap where s.Key > iSet && s.Key< iMax select s.Value).ToArray();
 					string msg = "Spells in set " + set;
 					for(iSet = 0; iSet < spells.Length; ++iSet)

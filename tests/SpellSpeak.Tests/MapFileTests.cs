@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using SpellSpeak.Models;
@@ -75,6 +76,25 @@ namespace SpellSpeak.Tests
                 MainWindowTests.FileMenu(window, "mnuSaveAs").PerformClick();
                 Assert.Contains("Reducto=33\n", File.ReadAllText(other));
             });
+        }
+
+        [Fact]
+        public void ShieldDurationIsReadAndWrittenWithAPointUnderACommaCulture()
+        {
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var view = Start();
+                string file = Env.TempFile("[Shield]\nProtego=81,1.5\n");
+                view.Open(file);
+                view.Save();
+                Assert.EndsWith("[Shield]\nProtego=81,1.5\n", File.ReadAllText(file));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
         }
 
         [Fact]

@@ -135,6 +135,24 @@ namespace SpellSpeak.Tests
         }
 
         [Fact]
+        public void ReplacedSpellIsCastFromTheCellCountedFromOne()
+        {
+            var monitor = new Monitor();
+            var engine = Engine(monitor);
+            engine.Run();
+            try
+            {
+                engine.SetSpell(4, 2, "Incendio", true, string.Empty);
+                Env.Say("Incendio");
+                Assert.True(monitor.Saw("Incendio|F4|2"));
+            }
+            finally
+            {
+                engine.Stop();
+            }
+        }
+
+        [Fact]
         public void CommitWithoutSetOrSlotIsRefused()
         {
             var monitor = new Monitor();
@@ -157,6 +175,7 @@ namespace SpellSpeak.Tests
         [InlineData("[Spells]\nLumos=11\nLumos 12\n", "Invalid text encountered at line 3")]
         [InlineData("[Spells]\nLumos=51\n", "Invalid spell set number at line 2")]
         [InlineData("[Spells]\nLumos=16\n", "Invalid spell slot number at line 2")]
+        [InlineData("[Spells]\nLumos=15\n", "Invalid spell slot number at line 2")]
         public void BadMapLineIsReportedWithItsNumber(string map, string error)
         {
             var engine = Engine(new Monitor());
