@@ -38,8 +38,9 @@ namespace SpellSpeak.ViewModels
             if (Settings.Instance.Loaded)
             {
                 _view.Location = Settings.Instance.Location;
-                // An empty LastLoaded means no file was open, so restoring a mapping is skipped.
-                if (Settings.Instance.LastLoaded != string.Empty)
+                // An empty LastLoaded means no file was open, and a missing one cannot be read, so
+                // restoring a mapping is skipped.
+                if (File.Exists(Settings.Instance.LastLoaded))
                 {
                     using (var sr = new StreamReader(Settings.Instance.LastLoaded))
                     {

@@ -75,6 +75,11 @@ namespace SpellSpeak.Tests
                 Assert.Equal("SpellSpeak - " + Path.GetFileName(file), again.Text);
                 Assert.Equal("Incendio", again.GetSpell(1, 2));
                 Assert.Empty(Application.OpenForms.OfType<dlgSpells>());
+
+                File.Delete(file);
+                var missing = new FakeMainView();
+                new MainViewModel(missing);
+                Assert.Equal(string.Empty, missing.Title);
             });
         }
 
