@@ -50,12 +50,11 @@ namespace SpellSpeak.ViewModels
                 Settings.Instance.TellMe = _view.TellMe;
                 Settings.Instance.UseTTS = _view.UseVoice;
                 Settings.Instance.FocusFrame = _view.FocusFrame;
-                // Handlers are removed only on OK; when the dialog is cancelled they stay
-                // attached.
-                _view.BrowseAHK -= HandleLocFound;
-                _view.BrowseScript -= HandleScriptFound;
-                _view.ShowVoice -= HandleShowVoice;
             }
+            _view.BrowseAHK -= HandleLocFound;
+            _view.BrowseScript -= HandleScriptFound;
+            _view.ShowVoice -= HandleShowVoice;
+            ((IDisposable)_view).Dispose();
         }
 
         protected void HandleScriptFound(object sender, StringEventArgs e)
@@ -77,12 +76,15 @@ namespace SpellSpeak.ViewModels
             voice.TestSpeak += HandleTestSpeech;
             voice.SetPosition(_view.Location.X + 50, _view.Location.Y + 50);
             _synth = new SpeechSynthesizer();
-            // Every installed voice name is listed, including disabled ones.
+            // Every enabled installed voice is listed; a disabled one cannot be selected.
             var installed = _synth.GetInstalledVoices();
             List<string> voices = new List<string>();
             foreach (var v in installed)
             {
-                voices.Add(v.VoiceInfo.Name);
+                if (v.Enabled)
+                {
+                    voices.Add(v.VoiceInfo.Name);
+                }
             }
             voice.FillNames(voices);
             voice.Rate = Settings.Instance.TTSRate;
@@ -102,6 +104,7 @@ namespace SpellSpeak.ViewModels
             // disposed synthesizer.
             _synth.SpeakAsyncCancelAll();
             _synth.Dispose();
+            ((IDisposable)voice).Dispose();
         }
 
         protected void HandleTestSpeech(object sender, SpeechParamEventArgs e)

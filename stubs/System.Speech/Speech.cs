@@ -234,6 +234,9 @@ namespace System.Speech.Synthesis
     {
         public VoiceInfo VoiceInfo { get; }
 
+        // The stand-in's voices are never disabled.
+        public bool Enabled { get; } = true;
+
         internal InstalledVoice(string name)
         {
             VoiceInfo = new VoiceInfo(name);
