@@ -376,9 +376,10 @@ namespace SpellSpeak.Models
             }
             string file = Path.Combine(data, "SpellSpeak", "SpellSpeak.dat");
 
-            Stream stream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None);
-            WriteTo(new BinaryWriter(stream));
-            stream.Close();
+            using (Stream stream = new FileStream(file, FileMode.Create, FileAccess.Write, FileShare.None))
+            {
+                WriteTo(new BinaryWriter(stream));
+            }
         }
 
         // Settings are stored field by field in a fixed order
