@@ -39,7 +39,7 @@ namespace SpellSpeak.Models
         {
             get
             {
-                return (VirtualKeyCode)_keycode;
+                return _keycode;
             }
             set
             {

@@ -52,7 +52,7 @@ namespace SpellSpeak.Models
             {
                 if (_location.X != value.X || _location.Y != value.Y)
                 {
-                    _location = new Point(value.X, value.Y);
+                    _location = value;
                     _modified = true;
                 }
             }
@@ -340,7 +340,7 @@ namespace SpellSpeak.Models
                 _focusFrame = temp._focusFrame;
                 // Assigned to the field directly rather than through the setters, so loading does
                 // not mark the settings modified.
-                _location = new Point(temp.Location.X, temp.Location.Y);
+                _location = temp._location;
             }
             catch (Exception e)
             {   // General Exception
