@@ -278,20 +278,17 @@ namespace SpellSpeak.Models
 			foreach(KeyValuePair<int,string> kv in _spellMap)
 			{
 				// Written as name=key, e.g. "Accio=14", which _rxMap reads back as set 1 slot 4.
-				string line = $"{kv.Value}={kv.Key}";
-				wrt.WriteLine(line);
+				wrt.WriteLine($"{kv.Value}={kv.Key}");
 			}
 
 			wrt.WriteLine("[Keybinds]");
 			foreach (KeyValuePair<string,Keybind> kv in _keyMap)
 			{
-				string line = $"{kv.Key}={kv.Value.KeyVal}";
-				wrt.WriteLine(line);
+				wrt.WriteLine($"{kv.Key}={kv.Value.KeyVal}");
 			}
 
 			wrt.WriteLine("[Shield]");
-			string shield = $"{_shield.Phrase}={_shield.KeyVal},{_shield.Duration.ToString(CultureInfo.InvariantCulture)}";
-			wrt.WriteLine(shield);
+			wrt.WriteLine($"{_shield.Phrase}={_shield.KeyVal},{_shield.Duration.ToString(CultureInfo.InvariantCulture)}");
 
 			Dirty = false;
 		}
@@ -485,11 +482,10 @@ namespace SpellSpeak.Models
 			{
 				if (!_commandSet.ContainsKey(kv.Value))
 				{
-					int key = kv.Key;
 					// Unpacks a map key into zero-based indexes: key 23 gives setKey 20, slot 3,
 					// then set index 1 and slot index 2, used directly into _fKeys and _numKeys.
-					int setKey = (kv.Key / 10 * 10);
-					int slot = key - setKey;
+					int setKey = kv.Key / 10 * 10;
+					int slot = kv.Key - setKey;
 					setKey /= 10;
 					--setKey;
 					--slot;
@@ -611,11 +607,11 @@ namespace SpellSpeak.Models
 					{
 						if (_pendingChanges.Count == 1)
 						{
-							s = $"Change cancelled. One change pending. Spell?";
+							s = "Change cancelled. One change pending. Spell?";
 						}
 						else if (_pendingChanges.Count > 9)
 						{
-							s = $"Change cancelled. Several changes pending. Spell?";
+							s = "Change cancelled. Several changes pending. Spell?";
 						}
 						else
 						{
@@ -625,7 +621,7 @@ namespace SpellSpeak.Models
 					}
 					else
 					{
-						s = $"All changes cancelled. Ready to cast.";
+						s = "All changes cancelled. Ready to cast.";
 					}
                     _synth.SpeakAsync(s);
 				}
@@ -656,8 +652,7 @@ namespace SpellSpeak.Models
 								q = "Slot?";
 								break;
 						}
-						string s = $"Change not complete {q}";
-						_synth.SpeakAsync(s);
+						_synth.SpeakAsync($"Change not complete {q}");
 					}
 					if(_monitor != null)
 					{
@@ -737,8 +732,7 @@ namespace SpellSpeak.Models
 						}
 					}
 
-					string z = $"{s} {phrase}. {q}";
-					_synth.SpeakAsync(z);
+					_synth.SpeakAsync($"{s} {phrase}. {q}");
 				}
 				// Once the state machine returns to Idle its item is complete; it is queued and
 				// the state reset so the next phrase starts a new change.
