@@ -211,7 +211,7 @@ namespace SpellSpeak.ViewModels
 
         protected void HandleListenChanged(object sender, BoolEventArgs e)
         {
-            if (e.Value == true)
+            if (e.Value)
                 _engine.Run();
             else
                 _engine.Stop();
